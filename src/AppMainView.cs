@@ -17,6 +17,11 @@ namespace SerialCommunicationApp
         MSG_VALUE
     }
 
+    /// <summary>
+    /// Parameterless callback used to refresh the port list from the device watcher.
+    /// </summary>
+    public delegate void ModelViewUpdatePort();
+
     #endregion
      
     public partial class AppMainView : Form
