@@ -283,9 +283,9 @@ namespace SerialCommunicationApp
 
         private void AppMainUpdateAnalog(Int32 value)
         {
-            // Values outside 0 to 999 are ignored so that the track bar, whose maximum is 1000,
+            // Values outside 0 to 1000 are ignored so that the track bar, whose maximum is 1000,
             // never receives an out-of-range Value.
-            if (0 <= value && 999 >= value)
+            if (0 <= value && 1000 >= value)
             {
                 trackBarAnalog.Value = value;
                 lblAnalog.Text = value.ToString();
@@ -768,6 +768,8 @@ namespace SerialCommunicationApp
 
         private void AppMainView_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Stops WMI events so no close prompt is marshalled onto a closing form.
+            pMEWatcher.Stop();
         }
     }
 }

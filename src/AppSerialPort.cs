@@ -1,6 +1,8 @@
 using System;
 using System.IO.Ports;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 
 namespace SerialCommunicationApp
 {
@@ -10,12 +12,19 @@ namespace SerialCommunicationApp
     public class AppSerialPort : SerialPort
     {
         Stream pBaseStream;
+        Thread pReceiveThread;
 
         public AppSerialPort() : base()
         {
         }
 
         public string FriendlyName { get; set; }
+
+        /// <summary>
+        /// Hides the base DataReceived, which Mono on Linux never raises. It is raised from a
+        /// background thread whenever bytes are waiting on the open port.
+        /// </summary>
+        public new event SerialDataReceivedEventHandler DataReceived;
 
         /// <summary>
         /// Hides the base Open, so callers typed as SerialPort bypass this. Exceptions from opening
@@ -27,12 +36,44 @@ namespace SerialCommunicationApp
             {
                 base.Open();
                 pBaseStream = this.BaseStream;
+                if (pReceiveThread == null)
+                {
+                    pReceiveThread = new Thread(ReceivePoll);
+                    pReceiveThread.IsBackground = true;
+                    pReceiveThread.Start();
+                }
                 // The base stream's finalizer is suppressed while open and re-registered in
                 // Dispose after the stream is closed.
                 GC.SuppressFinalize(this.BaseStream);
             }
             catch(Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// Runs for the life of the port, so it goes on across a close and reopen. A port closed
+        /// under it between the check and the handler's read throws, and that is discarded.
+        /// </summary>
+        private void ReceivePoll()
+        {
+            SerialDataReceivedEventArgs args = (SerialDataReceivedEventArgs)Activator.CreateInstance(
+                typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic,
+                null, new object[] { SerialData.Chars }, null);
+            while (true)
+            {
+                Thread.Sleep(10);
+                try
+                {
+                    SerialDataReceivedEventHandler handler = DataReceived;
+                    if (this.IsOpen && this.BytesToRead > 0 && handler != null)
+                    {
+                        handler(this, args);
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
