@@ -52,7 +52,7 @@ namespace SerialCommunicationApp
         }
 
         /// <summary>
-        /// Runs for the life of the port, so it goes on across a close and reopen. A port closed
+        /// Runs until the program ends, so it goes on across a close and reopen. A port closed
         /// under it between the check and the handler's read throws, and that is discarded.
         /// </summary>
         private void ReceivePoll()
