@@ -62,7 +62,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 Assert.True(Field<SerialComModel>(main, "pSerialComModel").SerialPort.IsOpen);
                 ImageList images = Field<ImageList>(main, "imgPortConnect");
                 Assert.Equal(Ui(main, () => ((Bitmap)images.Images["Connected.png"]).GetPixel(0, 0)), StatusImage(main));
@@ -76,7 +76,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 TextBox lcd = Field<TextBox>(main, "txtAppMainLcd");
                 Ui(main, () => lcd.Text = "one\r\n\r\nthree\r\n4\r\n5\r\n6\r\n7\r\n8\r\nnine");
                 Click(main, "btnAppMainLcdSend");
@@ -96,7 +96,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 Click(main, "btnLed3");
                 Assert.Equal("$L,3,1^", board.Take(7));
                 Assert.Equal(Color.DarkGray, LedColour(main, 3));
@@ -113,7 +113,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 board.Send("$12,L1");
                 Thread.Sleep(300);
                 board.Send("00D^");
@@ -138,7 +138,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 SerialComModel model = Field<SerialComModel>(main, "pSerialComModel");
                 model.SendStringToModelView("$1,A500^$2,L0001^");
                 Assert.Equal(500, Analog(main));
@@ -160,7 +160,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 TabControl tabs = Field<TabControl>(main, "tabControlAppMain");
                 ToolStripStatusLabel clear = Field<ToolStripStatusLabel>(main, "toolStripStatusLabelClearlog");
                 board.Send("$1,A5^");
@@ -181,7 +181,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 AppSerialPort port = Field<SerialComModel>(main, "pSerialComModel").SerialPort;
                 Ui(main, () => Field<TabControl>(main, "tabControlAppMain").SelectedTab = Field<TabPage>(main, "tabPageError"));
                 Click(main, "btnParityErr");
@@ -202,7 +202,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 Ui(main, () => Field<TabControl>(main, "tabControlAppMain").SelectedTab = Field<TabPage>(main, "tabPageError"));
                 var expected = new[]
                 {
@@ -229,7 +229,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 using (new Board(run.Directory, "COM9"))
                 {
                     Thread.Sleep(2500);
@@ -249,7 +249,7 @@ namespace SerialCommunicationApp.Tests
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
             {
-                AppMainView main = run.StartMainView(board);
+                AppMainView main = run.StartMainView();
                 AppSerialPort port = Field<SerialComModel>(main, "pSerialComModel").SerialPort;
                 Assert.True(port.IsOpen);
                 Ui(main, () => main.Close());

@@ -57,9 +57,9 @@ namespace SerialCommunicationApp.Tests
         }
 
         /// <summary>
-        /// Starts the program with a board on COM3 and clicks Next with the default settings.
+        /// Starts the program and clicks Next with the first device and the default settings.
         /// </summary>
-        public AppMainView StartMainView(Board board)
+        public AppMainView StartMainView()
         {
             Start();
             Form1 selection = WaitForForm<Form1>();
