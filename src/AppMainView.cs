@@ -768,8 +768,6 @@ namespace SerialCommunicationApp
 
         private void AppMainView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Stops WMI events so no close prompt is marshalled onto a closing form.
-            pMEWatcher.Stop();
         }
     }
 }
