@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.IO.Ports;
 using System.Management;
@@ -162,7 +163,7 @@ namespace SerialCommunicationApp
         private void DeviceChangedHandler(object sender, EventArrivedEventArgs e)
         {
             ManagementBaseObject targetInstance = (ManagementBaseObject)e.NewEvent["TargetInstance"];
-            if (((string)targetInstance.Properties["Name"].Value).Contains("(COM"))
+            if (Convert.ToString(targetInstance.Properties["Name"].Value).Contains("(COM"))
             {
                 pUpdatePort();
             }
@@ -230,14 +231,15 @@ namespace SerialCommunicationApp
                     + DateTime.Now.ToString("h:mm:ss tt") 
                     + ">>>>>>\r\n" 
                     + serialString + "\r\n";
+                txtAppMainLog.SelectionStart = txtAppMainLog.TextLength;
                 txtAppMainLog.ScrollToCaret();
             }
         }
 
         /// <summary>
         /// May be called from the serial port's receive thread, so processing is marshalled to the
-        /// UI thread. Any exception, including one from parsing or from a form that is already
-        /// closing, is discarded.
+        /// UI thread. Any exception, such as one from a form that is already closing, is
+        /// discarded.
         /// </summary>
         private void AppSerialPortReceive(String serialString)
         {
@@ -265,6 +267,7 @@ namespace SerialCommunicationApp
                 + "<<<<<<\r\n"
                 + str + "\r\n";
 
+            txtAppMainLog.SelectionStart = txtAppMainLog.TextLength;
             txtAppMainLog.ScrollToCaret();
 
             foreach (char c in str.ToCharArray())
@@ -522,9 +525,12 @@ namespace SerialCommunicationApp
             {
                 // The value is parsed as hexadecimal into a 16-bit signed integer; bit i drives
                 // LED i+3, so "0005" lights LEDs 3 and 5 and clears 4 and 6 to 15. A non-hex value
-                // or one above 7FFF throws here, and the exception is swallowed by the catch in
-                // AppSerialPortReceive.
-                Int16 usValue = Convert.ToInt16(pMsgParserValue, 16);
+                // or one above FFFF is dropped, so the frames after it in the same read still count.
+                Int16 usValue;
+                if (!Int16.TryParse(pMsgParserValue, NumberStyles.HexNumber, null, out usValue))
+                {
+                    return;
+                }
                 for (int i = 0; i < 13; i++)
                 {
                     if (0 != (usValue & (1 << i)))

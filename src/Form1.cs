@@ -203,7 +203,7 @@ namespace SerialCommunicationApp
 
             // Only devices whose name holds "(COM" trigger a refresh, matching the filter in
             // GetAvailablePorts.
-            if(((string)targetInstance.Properties["Name"].Value).Contains("(COM"))
+            if(Convert.ToString(targetInstance.Properties["Name"].Value).Contains("(COM"))
             {
                 pUpdatePort.Invoke();
             }
@@ -212,10 +212,11 @@ namespace SerialCommunicationApp
         private void DeviceUpdatePort()
         {
             // Re-enters itself on the UI thread through the same delegate, because controls may
-            // only be touched there.
+            // only be touched there. It does not wait, so the WMI thread never blocks on a UI
+            // thread that is stopping the watcher in Form1_FormClosing.
             if (this.InvokeRequired)
             {
-                this.Invoke(pUpdatePort);
+                this.BeginInvoke(pUpdatePort);
                 return;
             }
             btnSettingRefresh_Click(null, null);

@@ -58,8 +58,8 @@ namespace SerialCommunicationApp
 
             foreach (var obj in searcher.Get())
             {
-                // Assumes every entity has a Caption; a null one would throw here.
-                if (obj["Caption"].ToString().Contains("(COM"))
+                // An entity without a Caption reads as "" and is skipped.
+                if (Convert.ToString(obj["Caption"]).Contains("(COM"))
                 {
                     result.Add(obj["Caption"].ToString());
                 }

@@ -151,6 +151,9 @@ namespace SerialCommunicationApp.Tests
                 Assert.Equal(Color.Red, LedColour(main, 3));
                 model.SendStringToModelView("$5,A55^");
                 Assert.Equal(55, Analog(main));
+                // A bad LED mask drops its own frame only, not the ones after it in the same read.
+                model.SendStringToModelView("$6,LZZ^$6,A66^");
+                Assert.Equal(66, Analog(main));
             }
         }
 
@@ -230,6 +233,7 @@ namespace SerialCommunicationApp.Tests
             using (Board board = new Board(run.Directory))
             {
                 AppMainView main = run.StartMainView();
+                Call(main, "DeviceChangedHandler", null, DeviceEvent(null));
                 using (new Board(run.Directory, "COM9"))
                 {
                     Thread.Sleep(2500);

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Management;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -138,6 +139,19 @@ namespace SerialCommunicationApp.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// A device event as the watcher raises it, for a Plug and Play entity with this Name.
+        /// </summary>
+        public static EventArrivedEventArgs DeviceEvent(string name)
+        {
+            ManagementBaseObject device = new ManagementBaseObject();
+            device.Properties["Name"] = new PropertyData(name);
+            ManagementBaseObject newEvent = new ManagementBaseObject();
+            newEvent.Properties["TargetInstance"] = new PropertyData(device);
+            return (EventArrivedEventArgs)Activator.CreateInstance(typeof(EventArrivedEventArgs),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { newEvent }, null);
         }
 
         public static void Ui(Control control, Action action)

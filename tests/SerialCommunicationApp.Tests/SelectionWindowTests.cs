@@ -74,6 +74,8 @@ namespace SerialCommunicationApp.Tests
                     Assert.True(Until(() => Listed(form).Contains("Serial Device (COM4)"), 2500));
                 }
                 Assert.True(Until(() => !Listed(form).Contains("Serial Device (COM4)"), 2500));
+                // Some Plug and Play entities have no Name; their events are passed over.
+                Call(form, "DeviceChangedHandler", null, DeviceEvent(null));
                 File.Delete("COM3");
                 Assert.True(Until(() => !Ui(form, () => Field<Button>(form, "btnSettingNext").Enabled), 2500));
             }
