@@ -154,9 +154,8 @@ namespace SerialCommunicationApp
         }
 
         /// <summary>
-        /// Returns the text of each outermost bracket pair; nested brackets are kept inside it. "A
-        /// (B (C)) (D)" gives "B (C" plus "C" stays inside, i.e. "B C"... without the inner
-        /// brackets: "B C" and "D". An unclosed bracket yields nothing.
+        /// Returns the text of each outermost bracket pair, without the brackets nested in it: "A
+        /// (B (C)) (D)" gives "B C" and "D". An unclosed bracket yields nothing.
         /// </summary>
         private List<string> GetBracketContent(string inStr)
         {
