@@ -31,7 +31,7 @@ namespace SerialCommunicationApp
 
         private SerialComModel pSerialComModel;
         private ModelViewStringDelegate pAppMessageReceived;
-        private Dictionary<Int32, Button> pButonControl;
+        private Dictionary<Int32, Button> pButtonControl;
         private Dictionary<Int32, Color> pButtonColor;
         
         private MsgParserState pMsgParserState;
@@ -89,33 +89,33 @@ namespace SerialCommunicationApp
 
             // Keys are LED numbers 3 to 15, matching the bit offset used in AppMainMsgParsed. The
             // colour is what a button shows when its LED is on; DarkGray always means off.
-            pButonControl = new Dictionary<int, Button>();
+            pButtonControl = new Dictionary<int, Button>();
             pButtonColor = new Dictionary<int, Color>();
-            pButonControl.Add(3, btnLed3);
+            pButtonControl.Add(3, btnLed3);
             pButtonColor.Add(3, Color.Red);
-            pButonControl.Add(4, btnLed4);
+            pButtonControl.Add(4, btnLed4);
             pButtonColor.Add(4, Color.Yellow);
-            pButonControl.Add(5, btnLed5);
+            pButtonControl.Add(5, btnLed5);
             pButtonColor.Add(5, Color.Red);
-            pButonControl.Add(6, btnLed6);
+            pButtonControl.Add(6, btnLed6);
             pButtonColor.Add(6, Color.Yellow);
-            pButonControl.Add(7, btnLed7);
+            pButtonControl.Add(7, btnLed7);
             pButtonColor.Add(7, Color.Red);
-            pButonControl.Add(8, btnLed8);
+            pButtonControl.Add(8, btnLed8);
             pButtonColor.Add(8, Color.Yellow);
-            pButonControl.Add(9, btnLed9);
+            pButtonControl.Add(9, btnLed9);
             pButtonColor.Add(9, Color.Red);
-            pButonControl.Add(10, btnLed10);
+            pButtonControl.Add(10, btnLed10);
             pButtonColor.Add(10, Color.Yellow);
-            pButonControl.Add(11, btnLed11);
+            pButtonControl.Add(11, btnLed11);
             pButtonColor.Add(11, Color.Red);
-            pButonControl.Add(12, btnLed12);
+            pButtonControl.Add(12, btnLed12);
             pButtonColor.Add(12, Color.Yellow);
-            pButonControl.Add(13, btnLed13);
+            pButtonControl.Add(13, btnLed13);
             pButtonColor.Add(13, Color.Red);
-            pButonControl.Add(14, btnLed14);
+            pButtonControl.Add(14, btnLed14);
             pButtonColor.Add(14, Color.Yellow);
-            pButonControl.Add(15, btnLed15);
+            pButtonControl.Add(15, btnLed15);
             pButtonColor.Add(15, Color.Orange);
 
             pUpdatePort = new ModelViewUpdatePort(DeviceUpdatePort);
@@ -278,9 +278,9 @@ namespace SerialCommunicationApp
 
         private void AppMainUpdateLedButton(Int32 ledNo, bool ledState)
         {
-            if (pButonControl.ContainsKey(ledNo))
+            if (pButtonControl.ContainsKey(ledNo))
             {
-                pButonControl[ledNo].BackColor = ledState ? pButtonColor[ledNo] : Color.DarkGray;
+                pButtonControl[ledNo].BackColor = ledState ? pButtonColor[ledNo] : Color.DarkGray;
             }
         }
 
@@ -526,14 +526,14 @@ namespace SerialCommunicationApp
                 // The value is parsed as hexadecimal into a 16-bit signed integer; bit i drives
                 // LED i+3, so "0005" lights LEDs 3 and 5 and clears 4 and 6 to 15. A non-hex value
                 // or one above FFFF is dropped, so the frames after it in the same read still count.
-                Int16 usValue;
-                if (!Int16.TryParse(pMsgParserValue, NumberStyles.HexNumber, null, out usValue))
+                Int16 ledMask;
+                if (!Int16.TryParse(pMsgParserValue, NumberStyles.HexNumber, null, out ledMask))
                 {
                     return;
                 }
                 for (int i = 0; i < 13; i++)
                 {
-                    if (0 != (usValue & (1 << i)))
+                    if (0 != (ledMask & (1 << i)))
                     {
                         AppMainUpdateLedButton(i + 3, true);
                     }
@@ -641,12 +641,12 @@ namespace SerialCommunicationApp
         /// </summary>
         private void btnOverrun_Click(object sender, EventArgs e)
         {
-            char[] writeBffer = new char[20000];
+            char[] writeBuffer = new char[20000];
             for (int i = 0; i < 20000; i++)
             {
-                writeBffer[i] = (char)(i%255);
+                writeBuffer[i] = (char)(i%255);
             }
-            pSerialComModel.SerialPort.Write(writeBffer,0,20000);
+            pSerialComModel.SerialPort.Write(writeBuffer,0,20000);
         }
 
         /// <summary>
@@ -742,12 +742,12 @@ namespace SerialCommunicationApp
         /// </summary>
         private void btnGenAscii_Click(object sender, EventArgs e)
         {
-            byte[] writeBffer = new byte[255];
+            byte[] writeBuffer = new byte[255];
             for (byte i = 0; i < 255; i++)
             {
-                writeBffer[i] = i;
+                writeBuffer[i] = i;
             }
-            pSerialComModel.SerialPort.Write(writeBffer, 0, 255);
+            pSerialComModel.SerialPort.Write(writeBuffer, 0, 255);
         }
 
         private void trackBarAnalog_ValueChanged(object sender, EventArgs e)
