@@ -64,7 +64,6 @@ namespace SerialCommunicationApp
 
         private void AppMainViewInit()
         {
-            string labelData = "";   
             pAppMessageReceived = new ModelViewStringDelegate(AppMainReceptionProcess);
             // The port is opened here, so a port that is in use or missing throws out of the
             // constructor.
@@ -78,7 +77,7 @@ namespace SerialCommunicationApp
             {
                 toolStripStatusPortStatus.Image = imgPortConnect.Images["Disconnected.png"];
             }
-            labelData = pSerialComModel.SerialPort.PortName;
+            string labelData = pSerialComModel.SerialPort.PortName;
             labelData += " | " + pSerialComModel.SerialPort.BaudRate.ToString();
             labelData += " | " + pSerialComModel.SerialPort.DataBits.ToString();
             labelData += " | " + pSerialComModel.SerialPort.Parity.ToString();
@@ -270,7 +269,7 @@ namespace SerialCommunicationApp
             txtAppMainLog.SelectionStart = txtAppMainLog.TextLength;
             txtAppMainLog.ScrollToCaret();
 
-            foreach (char c in str.ToCharArray())
+            foreach (char c in str)
             {
                 AppMainRcvFsm(c);
             }
@@ -286,9 +285,9 @@ namespace SerialCommunicationApp
 
         private void AppMainUpdateAnalog(Int32 value)
         {
-            // Values outside 0 to 1000 are ignored so that the track bar, whose maximum is 1000,
-            // never receives an out-of-range Value.
-            if (0 <= value && 1000 >= value)
+            // Values outside the track bar's range are ignored, so it never receives an
+            // out-of-range Value.
+            if (trackBarAnalog.Minimum <= value && trackBarAnalog.Maximum >= value)
             {
                 trackBarAnalog.Value = value;
                 lblAnalog.Text = value.ToString();
@@ -301,9 +300,7 @@ namespace SerialCommunicationApp
         /// </summary>
         private void AppMainSendLedMsg(Int32 ledNo, bool ledState)
         {
-            string serialString = "";
-
-            serialString = "$L," + ledNo.ToString() + ",";
+            string serialString = "$L," + ledNo.ToString() + ",";
             if (ledState)
             {
                 serialString += "1^";
@@ -455,7 +452,7 @@ namespace SerialCommunicationApp
                             }
                             case MsgParserState.MSG_ID:
                             {
-                                if (true == char.IsDigit(c))
+                                if (char.IsDigit(c))
                                 {
                                     pMsgParserId += c.ToString();
                                 }
@@ -594,7 +591,7 @@ namespace SerialCommunicationApp
                 }
             }
             pSerialComModel.SerialPort.Open();
-            pSerialComModel.SerialPort.Write(String.Format("\x01"));
+            pSerialComModel.SerialPort.Write("\x01");
             pSerialComModel.SerialPort.Parity = ParityDefault;
         }
 
@@ -631,7 +628,7 @@ namespace SerialCommunicationApp
                 }
             }
             pSerialComModel.SerialPort.Open();
-            pSerialComModel.SerialPort.Write(String.Format("\x01"));
+            pSerialComModel.SerialPort.Write("\x01");
             pSerialComModel.SerialPort.DataBits = DataBitDefault;
         }
 
@@ -642,11 +639,11 @@ namespace SerialCommunicationApp
         private void btnOverrun_Click(object sender, EventArgs e)
         {
             char[] writeBuffer = new char[20000];
-            for (int i = 0; i < 20000; i++)
+            for (int i = 0; i < writeBuffer.Length; i++)
             {
                 writeBuffer[i] = (char)(i%255);
             }
-            pSerialComModel.SerialPort.Write(writeBuffer,0,20000);
+            pSerialComModel.SerialPort.Write(writeBuffer, 0, writeBuffer.Length);
         }
 
         /// <summary>
@@ -708,7 +705,7 @@ namespace SerialCommunicationApp
 
         private void btnGenMsgLenInv_Click(object sender, EventArgs e)
         {
-            string invMsg = String.Format("$T,0,abcdefghijklmnopqrstuvwxyz0123456789^");
+            string invMsg = "$T,0,abcdefghijklmnopqrstuvwxyz0123456789^";
           
             pSerialComModel.SerialPort.Write(invMsg);
         }
@@ -743,11 +740,11 @@ namespace SerialCommunicationApp
         private void btnGenAscii_Click(object sender, EventArgs e)
         {
             byte[] writeBuffer = new byte[255];
-            for (byte i = 0; i < 255; i++)
+            for (byte i = 0; i < writeBuffer.Length; i++)
             {
                 writeBuffer[i] = i;
             }
-            pSerialComModel.SerialPort.Write(writeBuffer, 0, 255);
+            pSerialComModel.SerialPort.Write(writeBuffer, 0, writeBuffer.Length);
         }
 
         private void trackBarAnalog_ValueChanged(object sender, EventArgs e)

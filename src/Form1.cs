@@ -162,10 +162,9 @@ namespace SerialCommunicationApp
             List<string> returnList = new List<string>();
             string temp = "";
 
-            char[] inChar = inStr.ToCharArray();
             int count = 0;
 
-            foreach (char c in inChar)
+            foreach (char c in inStr)
             {
                 switch (c)
                 {
