@@ -57,7 +57,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J5_MainWindowOpensThePortAndShowsItsSettings()
+        public void MainWindowOpensThePortAndShowsItsSettings()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -71,7 +71,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J6_SendToLcdSendsEachNonBlankLineOfTheFirstEight()
+        public void SendToLcdSendsEachNonBlankLineOfTheFirstEight()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -91,7 +91,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J7_LedButtonSendsTheOppositeOfItsColour_AndRecoloursOnlyOnTheBoardsAnswer()
+        public void LedButtonSendsTheOppositeOfItsColour_AndRecoloursOnlyOnTheBoardsAnswer()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -108,7 +108,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J8_ReceivedFramesAreLoggedAndDriveLedsAnalogAndTitle()
+        public void ReceivedFramesAreLoggedAndDriveLedsAnalogAndTitle()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -133,7 +133,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J8_MalformedFramesChangeNothing()
+        public void MalformedFramesChangeNothing()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -158,7 +158,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J9_ClearLogShowsOnlyOnTheLogTabAndEmptiesIt()
+        public void ClearLogShowsOnlyOnTheLogTabAndEmptiesIt()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -179,7 +179,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J10_ErrorButtonsSendWithOtherSettingsThenRestoreThem()
+        public void ErrorButtonsSendWithOtherSettingsThenRestoreThem()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -200,7 +200,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J11_GeneratorsSendTheFramesTheirHandlersBuild()
+        public void GeneratorsSendTheFramesTheirHandlersBuild()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -227,7 +227,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J12_RemovingAComDeviceClosesTheMainWindowAndEndsTheProgram_AddingOneDoesNot()
+        public void RemovingAComDeviceClosesTheMainWindowAndEndsTheProgram_AddingOneDoesNot()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))
@@ -248,7 +248,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J13_ClosingTheMainWindowEndsTheProgramWithThePortClosed()
+        public void ClosingTheMainWindowEndsTheProgramWithThePortClosed()
         {
             using (ProgramRun run = new ProgramRun())
             using (Board board = new Board(run.Directory))

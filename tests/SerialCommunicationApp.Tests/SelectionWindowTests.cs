@@ -24,7 +24,7 @@ namespace SerialCommunicationApp.Tests
         static readonly object[] pDefaults = { "Serial Device (COM3)", 38400, 8, Parity.Odd, StopBits.One, Handshake.None };
 
         [Fact]
-        public void J1_StartListsDevicesWithDefaults_AndDisablesAllWithoutOne()
+        public void StartListsDevicesWithDefaults_AndDisablesAllWithoutOne()
         {
             using (ProgramRun run = new ProgramRun("COM3", "COM7"))
             {
@@ -44,7 +44,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J2_RefreshRereadsListAndResetsSettings()
+        public void RefreshRereadsListAndResetsSettings()
         {
             using (ProgramRun run = new ProgramRun("COM3"))
             {
@@ -63,7 +63,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J3_ListFollowsDevicesAddedAndRemovedWhileOpen()
+        public void ListFollowsDevicesAddedAndRemovedWhileOpen()
         {
             using (ProgramRun run = new ProgramRun("COM3"))
             {
@@ -82,7 +82,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J4_NextFillsThePortAndOpensMainWindow_CancelEndsWithNone()
+        public void NextFillsThePortAndOpensMainWindow_CancelEndsWithNone()
         {
             using (ProgramRun run = new ProgramRun("COM3", "COM5"))
             using (Board board = new Board(run.Directory, "COM8"))
@@ -115,7 +115,7 @@ namespace SerialCommunicationApp.Tests
         }
 
         [Fact]
-        public void J4_NextTakesTheComNameFromTheCaptionsOuterBrackets()
+        public void NextTakesTheComNameFromTheCaptionsOuterBrackets()
         {
             using (ProgramRun run = new ProgramRun("COM3"))
             {
